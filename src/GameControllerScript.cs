@@ -66,6 +66,7 @@ public class GameControllerScript : MonoBehaviour
         score = 0;
         // Reads the slider only once; later changes arrive through OnValueChanged.
         SliderValue = GameObject.Find("Slider").GetComponent<Slider>().value;
+        GameObject.Find("Slider").GetComponent<Slider>().onValueChanged.AddListener(OnValueChanged);
         danger = 0;
     }
 
@@ -81,9 +82,7 @@ public class GameControllerScript : MonoBehaviour
             BurstTimer += Time.deltaTime;
 
 
-            // The bar fills at 50, but firing needs 60, so it shows full about 10 seconds before
-            // the laser is ready.
-            imageBurst.fillAmount = BurstTimer / 50;
+            imageBurst.fillAmount = BurstTimer / 60;
 
 
             Destroy(GameObject.Find("Laser(Clone)"), 3);

@@ -29,6 +29,7 @@ public class PauseControl : MonoBehaviour {
         CityCollide.health = 1;
         GameControllerScript.score = 0;
         asteroid_movement.Canonspeed = 3;
+        State.running = true;
         Application.LoadLevel("mainMenu");
 
     }
