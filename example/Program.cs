@@ -65,11 +65,10 @@ public static class Host
 			case "show" when words.Length == 1:
 				Show();
 				break;
-			case "show" when words.Length == 2 && Live(words[1]) is GameObject obj:
-				Console.WriteLine($"{obj.name} position {obj.transform.position} rotation {Format(obj.transform.rotation.eulerAngles.z)}"
-					+ (obj.GetComponent<Rigidbody>() is Rigidbody body ? $" velocity {body.velocity}" : ""));
-				break;
 			case "show" when words.Length == 2:
+				if (Live(words[1]) is GameObject obj)
+					Console.WriteLine($"{obj.name} position {obj.transform.position} rotation {Format(obj.transform.rotation.eulerAngles.z)}"
+						+ (obj.GetComponent<Rigidbody>() is Rigidbody body ? $" velocity {body.velocity}" : ""));
 				break;
 			default:
 				Console.WriteLine("unknown command: " + line);
