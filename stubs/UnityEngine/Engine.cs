@@ -9,7 +9,6 @@ namespace UnityEngine
 	public static class Engine
 	{
 		internal static readonly List<GameObject> live = new List<GameObject>();
-		static readonly Dictionary<string, List<GameObject>> byName = new Dictionary<string, List<GameObject>>();
 		static readonly List<(float at, GameObject target)> destroys = new List<(float, GameObject)>();
 		static readonly List<(float at, MonoBehaviour target, string method)> invokes = new List<(float, MonoBehaviour, string)>();
 		internal static string pendingLevel;
@@ -23,9 +22,6 @@ namespace UnityEngine
 		public static void Add(GameObject obj)
 		{
 			live.Add(obj);
-			if (!byName.TryGetValue(obj.name, out var named))
-				byName[obj.name] = named = new List<GameObject>();
-			named.Add(obj);
 			obj.live = true;
 			obj.SendMessage("Awake");
 		}
@@ -36,10 +32,9 @@ namespace UnityEngine
 				return;
 			obj.live = false;
 			live.Remove(obj);
-			byName[obj.name].Remove(obj);
 		}
 
-		internal static GameObject Find(string name) => byName.TryGetValue(name, out var named) ? named.FirstOrDefault() : null;
+		internal static GameObject Find(string name) => live.FirstOrDefault(obj => obj.name == name);
 
 		internal static void DestroyLater(GameObject obj, float at) => destroys.Add((at, obj));
 		internal static void InvokeLater(MonoBehaviour target, string method, float at) => invokes.Add((at, target, method));
@@ -50,7 +45,6 @@ namespace UnityEngine
 			foreach (var obj in live)
 				obj.live = false;
 			live.Clear();
-			byName.Clear();
 			destroys.Clear();
 			invokes.Clear();
 			pendingLevel = null;
