@@ -68,6 +68,8 @@ public class GameControllerScript : MonoBehaviour
         SliderValue = GameObject.Find("Slider").GetComponent<Slider>().value;
         GameObject.Find("Slider").GetComponent<Slider>().onValueChanged.AddListener(OnValueChanged);
         danger = 0;
+        // The laser charge is per game, like the score and danger above.
+        BurstTimer = 0;
     }
 
     void Update()

@@ -39,6 +39,11 @@ public class PlaneMovement : MonoBehaviour {
 
             Plane.velocity = new Vector3(-speed, 0, 0);
         }
+        else
+        {
+            // Stopped while paused, as the asteroids freeze; the next running frame sets it again.
+            Plane.velocity = new Vector3(0, 0, 0);
+        }
  
 	}
 }
