@@ -25,9 +25,9 @@ public class AutoFire : MonoBehaviour {
 		// Stops spawning while paused or between scenes, since State.running is shared globally.
 		if(State.running == true){
 
-			GameObject BallClone1 = (GameObject)(Instantiate (Canonball, Canonballspawn.position, Canonballspawn.rotation)); 
-			GameObject BallClone2 = (GameObject)(Instantiate (Canonball, Canonballspawn1.position, Canonballspawn1.rotation)); 
-            GameObject BallClone3 = (GameObject)(Instantiate (Canonball, Canonballspawn2.position, Canonballspawn2.rotation)); 
+			Instantiate (Canonball, Canonballspawn.position, Canonballspawn.rotation);
+			Instantiate (Canonball, Canonballspawn1.position, Canonballspawn1.rotation);
+            Instantiate (Canonball, Canonballspawn2.position, Canonballspawn2.rotation);
        }
 
     }

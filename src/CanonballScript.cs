@@ -20,17 +20,13 @@ public class CanonballScript : MonoBehaviour {
         if (col.gameObject.name == "asteroid_material(Clone)")
         {
             // This asteroid type is worth 7 points; the other type is worth 5.
-            int oldscore = GameControllerScript.score;
-            oldscore = 7 + oldscore;
-            GameControllerScript.score = oldscore;
+            GameControllerScript.score += 7;
             Destroy(col.gameObject);
         }
 
         if (col.gameObject.name == "asteroid_01_no_moblur_0(Clone)")
         {
-            int oldscore = GameControllerScript.score;
-            oldscore = 5 + oldscore;
-            GameControllerScript.score = oldscore;
+            GameControllerScript.score += 5;
             Destroy(col.gameObject);
         }
 

@@ -44,12 +44,10 @@ public class CanonballScript2 : MonoBehaviour {
             Destroy(c, 2f);
             Destroy(a, 2f);
 
-            int oldscore = GameControllerScript.score;
-            oldscore = 7 + oldscore;
+            GameControllerScript.score += 7;
             // Each asteroid hit adds one to the bonus count, which is mirrored into the
             // controller's point.
             bonus++;
-            GameControllerScript.score = oldscore;
             GameControllerScript.point = bonus;
             Destroy(col.gameObject);
         }
@@ -64,10 +62,8 @@ public class CanonballScript2 : MonoBehaviour {
             Destroy(b, 2f);
             Destroy(c, 2f);
 
-            int oldscore = GameControllerScript.score;
-            oldscore = 5 + oldscore;
+            GameControllerScript.score += 5;
             bonus++;
-            GameControllerScript.score = oldscore;
             GameControllerScript.point = bonus;
             Destroy(col.gameObject);
         }
@@ -87,8 +83,7 @@ public class CanonballScript2 : MonoBehaviour {
         {
             // 60 is exactly the threshold BurstMode checks, so this charges the laser fully at
             // once.
-            float BurstMode = 60;
-            GameControllerScript.BurstTimer = BurstMode;
+            GameControllerScript.BurstTimer = 60;
             GameObject d = Instantiate(PU2, t1.position, t1.rotation) as GameObject;
             Destroy(d, 2f);
             Destroy(col.gameObject);

@@ -31,18 +31,14 @@ public class CityCollide : MonoBehaviour {
         // instantiated copies, so renaming a prefab stops the match.
         if (col.gameObject.name == "asteroid_material(Clone)") {
             source.PlayOneShot(canonFire,5.0f);
-            count = GameControllerScript.danger;
-            count = 1 + count;
-            GameControllerScript.danger = count;
+            GameControllerScript.danger += 1;
             isyes = true;
             Destroy(col.gameObject);
         }
         if (col.gameObject.name == "asteroid_01_no_moblur_0(Clone)"){
             source.PlayOneShot(canonFire, 5.0f);
             isyes = true;
-            count = GameControllerScript.danger;
-            count = 1 + count;
-            GameControllerScript.danger = count;
+            GameControllerScript.danger += 1;
             Destroy(col.gameObject);
         }
         // Pickups are removed without sound or any change to danger.
@@ -59,7 +55,6 @@ public class CityCollide : MonoBehaviour {
 
     }
     public GameObject Effect1;
-    private int count;
     void Awake () {
         source = GetComponent<AudioSource>();
     }

@@ -130,7 +130,7 @@ public class GameControllerScript : MonoBehaviour
 
     public void fire()
     {
-        GameObject BallClone = (GameObject)(Instantiate(Canonball, Canonballspawn.position, Canonballspawn.rotation));
+        Instantiate(Canonball, Canonballspawn.position, Canonballspawn.rotation);
         source.PlayOneShot(canonFire, 7F);
     }
 
@@ -156,7 +156,7 @@ public class GameControllerScript : MonoBehaviour
         {
 
             source2.PlayOneShot(canonFire2, 7F);
-            GameObject LaserClone = (GameObject)(Instantiate(Laser, Canonballspawn.position, Canonballspawn.rotation));
+            Instantiate(Laser, Canonballspawn.position, Canonballspawn.rotation);
             BurstTimer = 0;
         }
     }
