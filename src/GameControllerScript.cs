@@ -95,17 +95,17 @@ public class GameControllerScript : MonoBehaviour
             // Asteroid speed only rises with score, checked from the highest tier down. For
             // example, 1500 gives 7.
             if (score >= 16000)
-                asteroid_movement.Canonspeed = 10;
+                asteroid_movement.speed = 10;
             else if (score >= 8000)
-                asteroid_movement.Canonspeed = 9;
+                asteroid_movement.speed = 9;
             else if (score >= 4000)
-                asteroid_movement.Canonspeed = 8;
+                asteroid_movement.speed = 8;
             else if (score >= 1200)
-                asteroid_movement.Canonspeed = 7;
+                asteroid_movement.speed = 7;
             else if (score >= 600)
-                asteroid_movement.Canonspeed = 6;
+                asteroid_movement.speed = 6;
             else if (score >= 300)
-                asteroid_movement.Canonspeed = 5;
+                asteroid_movement.speed = 5;
 
 
             HealthBar.fillAmount = CityCollide.health;
@@ -117,7 +117,7 @@ public class GameControllerScript : MonoBehaviour
                 PlayerPrefs.SetInt("justAscore", score);
                 CityCollide.health = 1;
                 score = 0;
-                asteroid_movement.Canonspeed = 3;
+                asteroid_movement.speed = 3;
                 Application.LoadLevel("sceneGameOver");
             }
 

@@ -28,7 +28,7 @@ public class PauseControl : MonoBehaviour {
         // Resets the shared statics before leaving, since they live on across scenes.
         CityCollide.health = 1;
         GameControllerScript.score = 0;
-        asteroid_movement.Canonspeed = 3;
+        asteroid_movement.speed = 3;
         State.running = true;
         Application.LoadLevel("mainMenu");
 

@@ -5,15 +5,15 @@ using UnityEngine;
 /// </summary>
 public class asteroid_movement : MonoBehaviour {
 
-    private Rigidbody Canonball;
+    private Rigidbody Asteroid;
 
     public int min;
     public int max;
-    private int yy = 0;
+    private int drift = 0;
 
 
 
-    public static float Canonspeed = 3;
+    public static float speed = 3;
 
     void OnCollisionEnter(Collision col)
     {
@@ -28,10 +28,10 @@ public class asteroid_movement : MonoBehaviour {
 
 	void Start () {
 		
-		Canonball = GetComponent <Rigidbody>();
+		Asteroid = GetComponent <Rigidbody>();
 
-        // The upper bound of the int range is exclusive, so yy is 1 or 2: a right or a left drift.
-        yy = Random.Range(1, 3);
+        // The upper bound of the int range is exclusive, so drift is 1 or 2: to the right or to the left.
+        drift = Random.Range(1, 3);
         
 	}
 	
@@ -39,20 +39,20 @@ public class asteroid_movement : MonoBehaviour {
 	void Update () {
 		 if(State.running == true)
        {
-		    Canonball.isKinematic = false;
+		    Asteroid.isKinematic = false;
        
-		if(yy == 1)
-	    Canonball.velocity = new Vector3(Canonspeed, -Canonspeed, 0);
+		if(drift == 1)
+	    Asteroid.velocity = new Vector3(speed, -speed, 0);
 		
-		else if (yy == 2)
-		Canonball.velocity = new Vector3(-Canonspeed, -Canonspeed, 0);
+		else if (drift == 2)
+		Asteroid.velocity = new Vector3(-speed, -speed, 0);
 		
 	}
         else
        {
 		    // Kinematic while paused, so the asteroid freezes in place instead of keeping its
 		    // momentum.
-		    Canonball.isKinematic = true;
+		    Asteroid.isKinematic = true;
         	}
 	}
 }

@@ -24,7 +24,7 @@ public abstract class Play
 		GameControllerScript.BurstTimer = 0;
 		GameControllerScript.canonrotation = 150;
 		CityCollide.health = 1;
-		asteroid_movement.Canonspeed = 3;
+		asteroid_movement.speed = 3;
 		PlayerPrefs.SetInt("highscore", 0);
 		PlayerPrefs.SetInt("justAscore", 0);
 		UnityEngine.Random.InitState(1);

@@ -47,7 +47,7 @@ public class Rules : Play
 		{
 			GameControllerScript.score = score;
 			Do("wait 0.1");
-			Assert.Equal(speed, asteroid_movement.Canonspeed);
+			Assert.Equal(speed, asteroid_movement.speed);
 		}
 	}
 
