@@ -24,7 +24,7 @@ public class CityCollide : MonoBehaviour {
     public Transform Res10;
     public Transform Res11;
     public Transform Res12;
-    private bool isyes = false;
+    private bool wasHit = false;
 
     void OnCollisionEnter(Collision col) {
         // Matching is by instance name, which carries the "(Clone)" suffix Unity adds to
@@ -32,12 +32,12 @@ public class CityCollide : MonoBehaviour {
         if (col.gameObject.name == "asteroid_material(Clone)") {
             source.PlayOneShot(canonFire,5.0f);
             GameControllerScript.danger += 1;
-            isyes = true;
+            wasHit = true;
             Destroy(col.gameObject);
         }
         if (col.gameObject.name == "asteroid_01_no_moblur_0(Clone)"){
             source.PlayOneShot(canonFire, 5.0f);
-            isyes = true;
+            wasHit = true;
             GameControllerScript.danger += 1;
             Destroy(col.gameObject);
         }
@@ -64,8 +64,8 @@ public class CityCollide : MonoBehaviour {
 	}	
 	// Update is called once per frame
 	void Update () {
-        // While not running, isyes stays set, so the damage is applied once running resumes.
-        if ((State.running == true) && isyes == true)
+        // While not running, wasHit stays set, so the damage is applied once running resumes.
+        if ((State.running == true) && wasHit == true)
         {
             // The danger count picks both the spot and the health, e.g. danger 3 uses Res3 and
             // sets 0.8.
@@ -131,7 +131,7 @@ public class CityCollide : MonoBehaviour {
                 health = 0.00f;
             }
             // Cleared so that each hit spawns a single effect rather than one per frame.
-            isyes = false;
+            wasHit = false;
         }
 	}
 }

@@ -4,13 +4,13 @@ using UnityEngine.UI;
 public class change_script : MonoBehaviour {
 
 public Text hs;
-private int highScore;
+private int lastScore;
 
 	// Use this for initialization
 	void Start () {
 		
 		// Shows the last score saved at game over, defaulting to 0.
-		highScore = PlayerPrefs.GetInt("justAscore",0);
+		lastScore = PlayerPrefs.GetInt("justAscore",0);
         
         
 	}
@@ -18,7 +18,7 @@ private int highScore;
 	// Update is called once per frame
 	void Update () {
 		
-		hs.text = "Your Score: " + highScore ;
+		hs.text = "Your Score: " + lastScore ;
 
 	}
 	
