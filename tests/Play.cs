@@ -20,8 +20,6 @@ public abstract class Play
 	{
 		Console.SetOut(output);
 		State.running = true;
-		GameControllerScript.score = 0;
-		GameControllerScript.BurstTimer = 0;
 		GameControllerScript.canonrotation = 150;
 		CityCollide.health = 1;
 		asteroid_movement.speed = 3;
